@@ -1,0 +1,55 @@
+using UnityEngine;
+
+[System.Serializable]
+public partial class ParticleSetting : MonoBehaviour
+{
+
+    public ParticleSetting()
+    {
+        // Negative by default, so an attached light dims by 0.5 intensity per second.
+        LightIntensityMult = -0.5f;
+        LifeTime = 1;
+    }
+
+    public virtual void Start()
+    {
+        timetemp = Time.time;
+        gameObject.transform.position = gameObject.transform.position + PositionOffset;
+        if (RandomRotation)
+        {
+            // Each axis reads a separate Random.rotation, so the three components come from
+            // different random quaternions.
+            float r = Random.rotation.x;
+            Quaternion rotation = gameObject.transform.rotation;
+            rotation.x = r;
+            gameObject.transform.rotation = rotation;
+
+            float r1 = Random.rotation.y;
+            Quaternion rotation1 = gameObject.transform.rotation;
+            rotation1.y = r1;
+            gameObject.transform.rotation = rotation1;
+
+            float r2 = Random.rotation.z;
+            Quaternion rotation2 = gameObject.transform.rotation;
+            rotation2.z = r2;
+            gameObject.transform.rotation = rotation2;
+        }
+    }
+
+    public virtual void Update()
+    {
+        // Once LifeTime seconds have passed since Start, the end effect spawns at the current pose
+        // and the object is destroyed.
+        if (!(Time.time <= (timetemp + LifeTime)))
+        {
+            if (SpawnEnd)
+            {
+                GameObject tempVar = (GameObject)Object.Instantiate(SpawnEnd, transform.position, transform.rotation)as GameObject;
+            }
+
+            Destroy(gameObject);
+        }
+        if (gameObject.GetComponent<Light>())
+            GetComponent<Light>().intensity = GetComponent<Light>().intensity + LightIntensityMult * Time.deltaTime;
+    }
+}

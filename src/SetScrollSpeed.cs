@@ -1,0 +1,18 @@
+using UnityEngine;
+
+[System.Serializable]
+public partial class SetScrollSpeed : MonoBehaviour
+{
+
+    public SetScrollSpeed()
+    {
+    }
+
+    public virtual void Update()
+    {
+        // flipDirection drives the timer backward, into negative values.
+        timer += !flipDirection ? Time.deltaTime * speed : Time.deltaTime * -speed;
+
+        this.GetComponent<Renderer>().material.SetFloat("_EnvTimer", timer);
+    }
+}
