@@ -3,6 +3,10 @@ using UnityEngine;
 [System.Serializable]
 public partial class CarCamAround : MonoBehaviour
 {
+    public Transform target;
+    public float distance, heightDamping, rotationDamping;
+    private Vector3 lastPos, currentVelocity;
+    private float rot, wantedRotationAngle;
 
     public CarCamAround()
     {

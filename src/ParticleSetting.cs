@@ -3,6 +3,11 @@ using UnityEngine;
 [System.Serializable]
 public partial class ParticleSetting : MonoBehaviour
 {
+    public float LightIntensityMult, LifeTime;
+    public bool RandomRotation;
+    public Vector3 PositionOffset;
+    public GameObject SpawnEnd;
+    private float timetemp;
 
     public ParticleSetting()
     {

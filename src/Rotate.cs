@@ -3,6 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public partial class Rotate : MonoBehaviour
 {
+    public Vector3 speed;
 
     public Rotate()
     {

@@ -3,6 +3,9 @@ using UnityEngine;
 [System.Serializable]
 public partial class SetScrollSpeed : MonoBehaviour
 {
+    public float speed;
+    public bool flipDirection;
+    private float timer;
 
     public SetScrollSpeed()
     {
