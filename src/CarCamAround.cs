@@ -23,7 +23,7 @@ public partial class CarCamAround : MonoBehaviour
             return;
 
         Vector3 v = (target.position - lastPos) / Time.deltaTime;
-        v.y = (float)0;
+        v.y = 0;
         lastPos = target.position;
 
         rot += Time.deltaTime;
@@ -37,7 +37,7 @@ public partial class CarCamAround : MonoBehaviour
         currentRotationAngle = wantedRotationAngle;
         currentHeight = Mathf.Lerp(currentHeight, wantedHeight, heightDamping * Time.deltaTime);
 
-        Quaternion currentRotation = Quaternion.Euler((float)0, currentRotationAngle, (float)0);
+        Quaternion currentRotation = Quaternion.Euler(0, currentRotationAngle, 0);
 
         Vector3 pos = target.position;
         pos -= currentRotation * Vector3.forward * distance;
@@ -46,7 +46,7 @@ public partial class CarCamAround : MonoBehaviour
         // Eases toward the orbit point rather than snapping, so the camera trails slightly.
         transform.position = Vector3.Lerp(transform.position, pos, Time.deltaTime * 10);
         Vector3 targetPos = target.position;
-        targetPos.y = (float)0;
+        targetPos.y = 0;
         transform.LookAt(targetPos);
     }
 }

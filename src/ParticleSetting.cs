@@ -49,7 +49,7 @@ public partial class ParticleSetting : MonoBehaviour
         {
             if (SpawnEnd)
             {
-                GameObject tempVar = (GameObject)Object.Instantiate(SpawnEnd, transform.position, transform.rotation)as GameObject;
+                Instantiate(SpawnEnd, transform.position, transform.rotation);
             }
 
             Destroy(gameObject);

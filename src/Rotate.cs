@@ -12,7 +12,7 @@ public partial class Rotate : MonoBehaviour
     public virtual void Start()
     {
         // Gives each instance a different starting angle.
-        transform.Rotate(speed * Random.Range((float)0, 1.0f)); //Applies a random spin
+        transform.Rotate(speed * Random.Range(0, 1.0f)); //Applies a random spin
     }
 
 
