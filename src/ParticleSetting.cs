@@ -24,19 +24,16 @@ public partial class ParticleSetting : MonoBehaviour
         {
             // Each axis reads a separate Random.rotation, so the three components come from
             // different random quaternions.
-            float r = Random.rotation.x;
             Quaternion rotation = gameObject.transform.rotation;
-            rotation.x = r;
+            rotation.x = Random.rotation.x;
             gameObject.transform.rotation = rotation;
 
-            float r1 = Random.rotation.y;
             Quaternion rotation1 = gameObject.transform.rotation;
-            rotation1.y = r1;
+            rotation1.y = Random.rotation.y;
             gameObject.transform.rotation = rotation1;
 
-            float r2 = Random.rotation.z;
             Quaternion rotation2 = gameObject.transform.rotation;
-            rotation2.z = r2;
+            rotation2.z = Random.rotation.z;
             gameObject.transform.rotation = rotation2;
         }
     }
